@@ -5,10 +5,8 @@ using Client_App.ViewModels;
 using Client_App.Views;
 using Microsoft.EntityFrameworkCore;
 using Models;
-using Models.BaseModels;
 using Models.Collections;
 using Models.DBRealization;
-using Models.DTO;
 using Models.Interfaces;
 using System;
 using System.Collections;
@@ -26,12 +24,12 @@ namespace Client_App.Commands.AsyncCommands.Delete
             // button's name equals "Да".
             if (await Dispatcher.UIThread.InvokeAsync(() =>
             {
-                var msgBox = new MessageBox.Avalonia.DTO.MessageBoxCustomParams
+                var msgBox = new MsBox.Avalonia.Dto.MessageBoxCustomParams
                 {
                     ButtonDefinitions = 
                         new[]{
-                            new MessageBox.Avalonia.Models.ButtonDefinition { Name = "Да", IsDefault=true },
-                            new MessageBox.Avalonia.Models.ButtonDefinition { Name = "Нет", IsCancel=true },
+                            new MsBox.Avalonia.Models.ButtonDefinition { Name = "Да", IsDefault=true },
+                            new MsBox.Avalonia.Models.ButtonDefinition { Name = "Нет", IsCancel=true },
                     },
                     ContentTitle = "Уведомление",
                     ContentHeader = "Уведомление",
@@ -40,7 +38,7 @@ namespace Client_App.Commands.AsyncCommands.Delete
               
                     WindowStartupLocation = WindowStartupLocation.CenterOwner
                 };
-                return MessageBox.Avalonia.MessageBoxManager.GetMessageBoxCustomWindow(msgBox).ShowDialog(Desktop.MainWindow);
+                return MsBox.Avalonia.MessageBoxManager.GetMessageBoxCustom(msgBox).ShowWindowDialogAsync(Desktop.MainWindow);
             }) == "Да")
             {
                 var form = Desktop.MainWindow as MainWindow;

@@ -1,0 +1,7 @@
+namespace Models.Interfaces
+{
+    public interface IKey
+    {
+        int Id { get; set; }
+    }
+}

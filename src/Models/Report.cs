@@ -1,0 +1,8 @@
+namespace Models
+{
+    public class Report
+    {
+        public int Id { get; set; }
+        public string FormNum { get; set; }
+    }
+}
