@@ -47,7 +47,7 @@ namespace Client_App.Commands.AsyncCommands.Delete
                 {
                     // Copies the current selection before removal so it can be assigned back
                     // afterwards.
-                    var Reports_ = new ObservableCollectionWithItemPropertyChanged<IKey>(form.SelectedReports);
+                    var selectionCopy = new ObservableCollectionWithItemPropertyChanged<IKey>(form.SelectedReports);
 
                     // Only the first selected item is used, and it is cast as Reports, so rep is
                     // null if that item is another IKey type.
@@ -63,7 +63,7 @@ namespace Client_App.Commands.AsyncCommands.Delete
                         }
                     
                     // Reassigns the selection with the copy made before removal.
-                    form.SelectedReports = Reports_;
+                    form.SelectedReports = selectionCopy;
                 }
 
                 // Saving runs after any confirmed prompt, even when nothing was selected.
