@@ -30,10 +30,8 @@ namespace Client_App.Commands.SyncCommands.CheckForm
         /// </summary>
         public static List<CheckError> Check_Total(Reports reps, Report rep)
         {
-            List<CheckError> check_results = new List<CheckError>();
-
             // A fresh list is returned on every call; the reps and rep arguments are not read.
-            return check_results;
+            return new List<CheckError>();
         }
     }
 }
